@@ -34,8 +34,8 @@ namespace Example
             {
                 Console.WriteLine("AddItem(\"" + item + "\") = " + edit.AddItem(item));
             }
-            Console.WriteLine("ItemCount() = " + edit.ItemCount());
             short pastTheEnd = edit.ItemCount();
+            Console.WriteLine("ItemCount() = " + pastTheEnd);
             Console.WriteLine("RemoveItem(0) = " + edit.RemoveItem(0));
             Console.WriteLine("RemoveItem(" + pastTheEnd + ") = " + edit.RemoveItem(pastTheEnd));
 
