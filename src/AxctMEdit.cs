@@ -321,8 +321,8 @@ namespace AxCTMEDITLib
                     throw new AxHost.InvalidActiveXStateException("DropPicture", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The control hands back an OLE picture. The AxHost helper turns it into a
-                // System.Drawing.Image, and the cast assumes the helper returns an Image or null.
-                return ((System.Drawing.Image)(GetPictureFromIPicture(this.ocx.DropPicture)));
+                // System.Drawing.Image, or null when there is none.
+                return GetPictureFromIPicture(this.ocx.DropPicture);
             }
             set
             {
